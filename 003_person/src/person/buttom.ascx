@@ -1,0 +1,3 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="person.buttom" %>
+<DIV align="center">
+</DIV>
