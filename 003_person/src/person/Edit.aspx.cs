@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 
 namespace person
 {
-    public partial class Reg : System.Web.UI.Page
+    public partial class Edit : System.Web.UI.Page
     {
         public string newid;
         protected void Button1_Click(object sender, EventArgs e)

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace person.admin
 {
-	public class add_xynr : System.Web.UI.Page
+	public partial class add_xynr : System.Web.UI.Page
 	{
 		protected System.Web.UI.WebControls.RadioButton RadioButton1;
 		protected System.Web.UI.WebControls.RadioButton RadioButton2;

@@ -11,7 +11,7 @@ namespace person.admin
     using System.Web.UI.WebControls;
     using System.Data.SqlClient;
 
-    public class admin_re : System.Web.UI.Page
+    public class v_re : System.Web.UI.Page
     {
         protected System.Web.UI.WebControls.Label lbtitle;
         protected System.Web.UI.WebControls.Label Lbid;
