@@ -1,4 +1,4 @@
-<%@ Page Language="c#" Inherits="person.admin.editcoll" CodeFile="editcoll.aspx.cs" %>
+<%@ Page Language="c#" Inherits="person.admin.editcoll" CodeBehind="editcoll.aspx.cs" %>
 <%@ Register TagPrefix="FTB" Namespace="FreeTextBoxControls" Assembly="FreeTextBox" %>
 <html>
 <head >

@@ -1,4 +1,4 @@
-<%@ Page language="c#" ResponseEncoding="gb2312"  CodeFile="vnews.aspx.cs" AutoEventWireup="true" Inherits="person.admin.vnews" %>
+<%@ Page language="c#" ResponseEncoding="gb2312"  CodeBehind="vnews.aspx.cs" AutoEventWireup="true" Inherits="person.admin.vnews" %>
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN">
 <HTML>
 	<HEAD>

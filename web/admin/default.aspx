@@ -1,4 +1,4 @@
-<%@ Page Language="c#" Inherits="person.admin._default" enableSessionState="True" CodeFile="default.aspx.cs" %>
+<%@ Page Language="c#" Inherits="person.admin._default" enableSessionState="True" CodeBehind="default.aspx.cs" %>
 <HTML>
 	<HEAD>
 		<title>admin_login</title>

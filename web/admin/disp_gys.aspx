@@ -1,4 +1,4 @@
-<%@ Page Language="c#" Inherits="person.admin.disp_gys" enableSessionState="True" CodeFile="disp_gys.aspx.cs" %>
+<%@ Page Language="c#" Inherits="person.admin.disp_tzs" enableSessionState="True" CodeBehind="disp_gys.aspx.cs" %>
 
 <%@ Register Assembly="FreeTextBox" Namespace="FreeTextBoxControls" TagPrefix="FTB" %>
 <html>

@@ -1,4 +1,4 @@
-<%@ Page language="c#" ResponseEncoding="gb2312"  CodeFile="edit_gys.aspx.cs" AutoEventWireup="true" Inherits="person.admin.edit_gys" %>
+<%@ Page language="c#" ResponseEncoding="gb2312"  CodeBehind="edit_gys.aspx.cs" AutoEventWireup="true" Inherits="person.admin.edit_gys" %>
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN">
 <HTML>
 	<HEAD>

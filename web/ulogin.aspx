@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="uLogin.aspx.cs" Inherits="person.uLogin" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="uLogin.aspx.cs" Inherits="person.uLogin" %>
 <%@ Register Src="admin/dP.ascx" TagName="dP" TagPrefix="uc1" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

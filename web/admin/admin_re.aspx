@@ -1,4 +1,4 @@
-<%@ Page language="c#" Inherits="person.admin.admin_re" enableSessionState="True" CodeFile="re.aspx.cs" %>
+<%@ Page language="c#" Inherits="person.admin.admin_re" enableSessionState="True" CodeBehind="re.aspx.cs" %>
 <%@ Register Assembly="FreeTextBox" Namespace="FreeTextBoxControls" TagPrefix="FTB" %>
 <html>
 <head id="Head1" runat="server">
