@@ -32,7 +32,6 @@ public sealed class Database
     {
         conn = new SqliteConnection("Data Source=" + file);
         conn.Open();
-        conn.CreateFunction("getdate", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture));
     }
 
     public static Database Create(string file, string schema)

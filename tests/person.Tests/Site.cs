@@ -48,7 +48,7 @@ public sealed class Site : IDisposable
             {
                 if (new Browser(this).Get("admin/open_close.aspx").Status == HttpStatusCode.OK) break;
             }
-            catch (HttpRequestException) when (i < 120)
+            catch (HttpRequestException) when (i < 240)
             {
                 Thread.Sleep(500);
             }

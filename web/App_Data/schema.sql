@@ -24,13 +24,13 @@ CREATE TABLE guest (id int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50), face nv
   [user] nvarchar(20), toUser nvarchar(20));
 
 CREATE TABLE news (id int IDENTITY(1,1) PRIMARY KEY, title nvarchar(100), zw nvarchar(50), kind int,
-  isState int DEFAULT 1, t1 nvarchar(20), newtime datetime DEFAULT (getdate()), loguser nvarchar(20),
+  isState int DEFAULT 1, t1 nvarchar(20), newtime datetime DEFAULT CURRENT_TIMESTAMP, loguser nvarchar(20),
   标准 nvarchar(50), 类型 nvarchar(50), 省份 nvarchar(20), 人员 nvarchar(200), islog int DEFAULT 0);
 
 CREATE TABLE tblLeaveWord (id int IDENTITY(1,1) PRIMARY KEY, isId int, isNote ntext, isUser nvarchar(20));
 
 CREATE TABLE collection (c_id int IDENTITY(1,1) PRIMARY KEY, c_title nvarchar(200), c_content ntext,
-  c_time datetime DEFAULT (getdate()));
+  c_time datetime DEFAULT CURRENT_TIMESTAMP);
 
 CREATE TABLE 职务 (id int IDENTITY(1,1) PRIMARY KEY, 名称 nvarchar(50), 权限 nvarchar(50));
 

@@ -83,7 +83,11 @@ namespace person
 		/// </summary>
 		private void InitializeComponent()
 		{    
-
+			this.DataGrid1.PageIndexChanged += new System.Web.UI.WebControls.DataGridPageChangedEventHandler(this.DataGrid1_PageIndexChanged);
+			this.btnfirst.Click += new System.EventHandler(this.btnfirst_Click);
+			this.btnprev.Click += new System.EventHandler(this.btnprev_Click);
+			this.btnext.Click += new System.EventHandler(this.btnext_Click);
+			this.btnlast.Click += new System.EventHandler(this.btnlast_Click);
 		}
 
 		#endregion
