@@ -111,6 +111,7 @@ public sealed class Browser
     public HttpStatusCode Status;
     public string Page = "";
     public string Location;
+    public string ContentType;
     string lastPath;
 
     public Browser(Site site)
@@ -139,6 +140,7 @@ public sealed class Browser
     {
         Status = response.StatusCode;
         Location = response.Headers.Location?.ToString();
+        ContentType = response.Content.Headers.ContentType?.MediaType;
         Page = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
         return this;
     }

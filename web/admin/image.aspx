@@ -1,0 +1,1 @@
+<%@ Page Language="c#" Inherits="person.admin.image" %>

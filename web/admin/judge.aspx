@@ -1,0 +1,2 @@
+<%@ Page Language="c#" %>
+<% if (Session["admin"] == null) Response.Redirect("default.aspx"); %>
