@@ -7,6 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Security.Principal;
+using System.Text;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
@@ -102,6 +104,27 @@ namespace WebServer
                 try { context.Response.StatusCode = 500; context.Response.Close(); } catch { }
             }
         }
+    }
+
+    /// <summary>
+    /// The server's authentication, as IIS's Basic authentication gives it: the user name of an
+    /// HTTP Basic Authorization header becomes the request's identity (User.Identity.Name).
+    /// The stand-in has no accounts, so no password is checked. web.config registers it.
+    /// </summary>
+    public class BasicAuthentication : IHttpModule
+    {
+        public void Init(HttpApplication app)
+        {
+            app.AuthenticateRequest += (sender, e) =>
+            {
+                string header = app.Request.Headers["Authorization"];
+                if (header == null || !header.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase)) return;
+                string pair = Encoding.UTF8.GetString(Convert.FromBase64String(header.Substring(6).Trim()));
+                app.Context.User = new GenericPrincipal(new GenericIdentity(pair.Split(':')[0], "Basic"), new string[0]);
+            };
+        }
+
+        public void Dispose() { }
     }
 
     /// <summary>Lives in the site's ASP.NET domain and runs one request there.</summary>

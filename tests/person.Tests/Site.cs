@@ -20,6 +20,7 @@ public sealed class Site : IDisposable
 
     public Site()
     {
+        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
         string repo = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(repo, "person.csproj"))) repo = Path.GetDirectoryName(repo);
         Root = Path.Combine(Path.GetTempPath(), "person-site-" + Guid.NewGuid().ToString("N"));
@@ -112,12 +113,20 @@ public sealed class Browser
     public string Page = "";
     public string Location;
     public string ContentType;
+    /// <summary>How the pages are read: Mono names no charset, and pages marked ResponseEncoding="gb2312" are in that one.</summary>
+    public System.Text.Encoding Charset = System.Text.Encoding.UTF8;
     string lastPath;
 
     public Browser(Site site)
     {
         this.site = site;
         http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() });
+    }
+
+    public Browser(Site site, string user) : this(site)
+    {
+        http.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(
+            "Basic", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(user + ":")));
     }
 
     public Browser Get(string path)
@@ -141,7 +150,7 @@ public sealed class Browser
         Status = response.StatusCode;
         Location = response.Headers.Location?.ToString();
         ContentType = response.Content.Headers.ContentType?.MediaType;
-        Page = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+        Page = Charset.GetString(response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult());
         return this;
     }
 }

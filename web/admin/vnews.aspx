@@ -29,6 +29,7 @@
 									<asp:HyperLinkColumn DataNavigateUrlField="id" DataNavigateUrlFormatString="dispnew.aspx?id={0}" DataTextField="title"
 										HeaderText="公文标题"></asp:HyperLinkColumn>
 									<asp:BoundColumn DataField="t1" HeaderText="金额"></asp:BoundColumn>
+									<asp:ButtonColumn CommandName="Delete" Text="删除"></asp:ButtonColumn>
 								</Columns>
 								<AlternatingItemStyle HorizontalAlign="Center" BackColor="White" ForeColor="#284775"></AlternatingItemStyle>
 								<ItemStyle HorizontalAlign="Center" BackColor="#F7F6F3" ForeColor="#333333"></ItemStyle>
