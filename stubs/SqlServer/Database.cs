@@ -1,4 +1,5 @@
 // Part of the SQL Server stand-in: runs T-SQL statements on one SQLite database.
+using System.Data;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -39,7 +40,33 @@ public sealed class Database
         if (File.Exists(file)) File.Delete(file);
         Database db = new Database(file);
         db.Execute(schema, new Dictionary<string, object>());
+        db.DeleteThroughViews();
         return db;
+    }
+
+    /// <summary>SQL Server deletes through a view over one table from that table; SQLite needs a trigger for it.</summary>
+    void DeleteThroughViews()
+    {
+        List<string> views = new List<string>();
+        using (SqliteCommand list = conn.CreateCommand())
+        {
+            list.CommandText = "select name from sqlite_master where type='view'";
+            using SqliteDataReader reader = list.ExecuteReader();
+            while (reader.Read()) views.Add(reader.GetString(0));
+        }
+        foreach (string view in views)
+        {
+            using SqliteCommand cmd = conn.CreateCommand();
+            cmd.CommandText = "select * from [" + view + "]";
+            DataTable columns;
+            using (SqliteDataReader reader = cmd.ExecuteReader(CommandBehavior.SchemaOnly)) columns = reader.GetSchemaTable();
+            var origins = columns.Rows.Cast<DataRow>()
+                .Select(c => (View: (string)c["ColumnName"], Table: c["BaseTableName"] as string, Column: c["BaseColumnName"] as string)).ToList();
+            if (origins.Any(o => string.IsNullOrEmpty(o.Column)) || origins.Select(o => o.Table).Distinct().Count() != 1) continue;
+            cmd.CommandText = "create trigger [" + view + " delete] instead of delete on [" + view + "] begin delete from [" + origins[0].Table + "] where "
+                + string.Join(" and ", origins.Select(o => "[" + o.Column + "] is old.[" + o.View + "]")) + "; end";
+            cmd.ExecuteNonQuery();
+        }
     }
 
     public List<Result> Execute(string sql, IDictionary<string, object> parameters)

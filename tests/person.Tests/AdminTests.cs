@@ -16,7 +16,7 @@ public class AdminTests
     };
 
     /// <summary>Shows the check code image, then reads the code it keeps in the session through a page of the test's own.</summary>
-    string CheckCode(Browser b)
+    static string CheckCode(Site site, Browser b)
     {
         File.WriteAllText(Path.Combine(site.Root, "admin", "checkcode.aspx"), "<%@ Page Language=\"C#\" %><%= Session[\"check\"] %>");
         Assert.Equal("image/gif", b.Get("admin/image.aspx").ContentType);
@@ -25,12 +25,12 @@ public class AdminTests
         return code;
     }
 
-    Browser Admin()
+    internal static Browser Admin(Site site)
     {
         if (site.Scalar("select count(*) from admin where username='boss'") is 0)
             site.Sql("insert into admin (username, userpass) values ('boss', 'right')");
         Browser b = new Browser(site);
-        string code = CheckCode(b);
+        string code = CheckCode(site, b);
         Assert.Contains("parent.location.href='manage.aspx'", b.Get("admin/default.aspx").Post(LoginForm("right", code)).Page);
         return b;
     }
@@ -41,9 +41,9 @@ public class AdminTests
     [Fact]
     public void LoginChecksTheCodeAndThePassword()
     {
-        Admin();
+        Admin(site);
         Browser b = new Browser(site);
-        string code = CheckCode(b);
+        string code = CheckCode(site, b);
         string wrongCode = code == "0000" ? "1111" : "0000";
         Assert.Contains("请输入验证码或验证码不正确", b.Get("admin/default.aspx").Post(LoginForm("right", wrongCode)).Page);
         b.Get("admin/default.aspx").Post(LoginForm("wrong", code));
@@ -97,7 +97,7 @@ public class AdminTests
     public void ArticlesAreAddedEditedAndDeleted()
     {
         Assert.Equal("/admin/default.aspx", new Browser(site).Get("admin/addcoll.aspx").Location);
-        Browser b = Admin().Get("admin/addcoll.aspx");
+        Browser b = Admin(site).Get("admin/addcoll.aspx");
         Assert.Contains("增加文章成功", b.Post(("tbc_title", "文章甲"), ("Freetextbox1", "<p>正文</p>"), ("Button1", "增加")).Page);
         object id = site.Scalar("select c_id from collection where c_title='文章甲' and c_content='<p>正文</p>'");
         Assert.Contains($"editshowcoll.aspx?c_id={id}\">文章甲</a>", b.Get("admin/editcoll.aspx").Page);

@@ -51,14 +51,29 @@ public class ProjectTests
     }
 
     [Fact]
-    public void EditGysFiltersByASessionListThatNothingSets()
+    public void EditGysListsPagesAndDeletesAfterTheAdminLogin()
     {
         Assert.Contains("Incorrect syntax near", new Browser(site).Get("admin/edit_Gys.aspx").Page);
+        site.Sql("delete from 项目");
+        object id = Project("列表项目");
+        for (int i = 0; i < 10; i++) Project("翻页" + i);
+        Browser b = AdminTests.Admin(site);
+        b.Charset = System.Text.Encoding.GetEncoding("gb2312");
+        b.Get("admin/edit_Gys.aspx");
+        Assert.Contains($"disp_gys.aspx?id={id}\">列表项目</a>", b.Page);
+        Assert.DoesNotContain("翻页9", b.Page);
+        b.Post(("__EVENTTARGET", Regex.Match(b.Page, "__doPostBack\\(&#39;([^&]+)&#39;,&#39;&#39;\\)\"[^>]*>&gt;</a>").Groups[1].Value), ("__EVENTARGUMENT", ""));
+        Assert.Contains("翻页9", b.Page);
+        b.Get("admin/edit_Gys.aspx");
+        b.Post(("__EVENTTARGET", Delete(b.Page, id)), ("__EVENTARGUMENT", ""));
+        Assert.Empty(site.Sql("select * from 项目 where id=@id", ("@id", id)));
+        Assert.DoesNotContain("列表项目", b.Page);
     }
 
     [Fact]
     public void EditTzsListsProjectsAndDeletesOne()
     {
+        site.Sql("delete from 项目");
         object id = Project("删除项目");
         for (int i = 0; i < 10; i++) Project("填充" + i);
         Browser b = new Browser(site).Get("admin/edit_tzs.aspx");
@@ -161,9 +176,14 @@ public class ProjectTests
         string anonymous = new Browser(site).Get("admin/View_User.aspx").Page;
         Assert.Contains("history.go(-1)", anonymous);
         Assert.DoesNotContain("counted1", anonymous);
-        string page = new Browser(site, "inspector").Get("admin/View_User.aspx").Page;
-        Assert.DoesNotContain("history.go(-1)", page);
-        Assert.Contains($"edit.aspx?id={site.Scalar("select UserName from tblUser order by UserID")}\"", page);
+        Browser b = new Browser(site, "inspector").Get("admin/View_User.aspx");
+        Assert.DoesNotContain("history.go(-1)", b.Page);
+        object[] first = site.Sql("select UserID, UserName from tblUser order by UserID").First();
+        object users = site.Scalar("select count(*) from tblUser");
+        Assert.Contains($"edit.aspx?id={first[1]}\"", b.Page);
+        b.Post(("__EVENTTARGET", Delete(b.Page, first[1])), ("__EVENTARGUMENT", ""));
+        Assert.Empty(site.Sql("select * from tblUser where UserID=@id", ("@id", first[0])));
+        Assert.Equal((int)users - 1, site.Scalar("select count(*) from tblUser"));
     }
 
     [Fact]

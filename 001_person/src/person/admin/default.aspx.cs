@@ -78,6 +78,7 @@ namespace person.admin
 					if(TextBox1.Text==(Session["check"]).ToString())
 					{
 							Session["admin"]=true;
+							Session["LoginUser"]="3";
 							Response.Write("<script>parent.location.href='manage.aspx';</script>");
 							TextBox1.Text="";
 					}
