@@ -54,6 +54,7 @@
               <br />
               <br />
               <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" Text="修改" />
+              <asp:Button ID="Button2" runat="server" OnClick="Button2_Click" Text="审核" />
 &nbsp;&nbsp;&nbsp;&nbsp;&nbsp;          </td>
         </tr>
       </table>

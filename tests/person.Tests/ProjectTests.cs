@@ -16,10 +16,10 @@ public class ProjectTests
         return site.Scalar("select max(id) from 项目 where 项目名称=@n", ("@n", name));
     }
 
-    object News(string title, int kind, string t1 = "100", int state = 1, string persons = "")
+    object News(string title, int kind, string t1 = "100", int state = 1, string persons = "", string province = "")
     {
-        site.Sql("insert into news (title, kind, t1, isState, 省份, 人员, 类型) values (@t, @k, @m, @s, '', @p, '请示')",
-            ("@t", title), ("@k", kind), ("@m", t1), ("@s", state), ("@p", persons));
+        site.Sql("insert into news (title, kind, t1, isState, 省份, 人员, 类型) values (@t, @k, @m, @s, @v, @p, '请示')",
+            ("@t", title), ("@k", kind), ("@m", t1), ("@s", state), ("@v", province), ("@p", persons));
         return site.Scalar("select id from news where title=@t", ("@t", title));
     }
 
@@ -129,7 +129,8 @@ public class ProjectTests
         Browser b = new Browser(site) { Charset = System.Text.Encoding.GetEncoding("gb2312") }.Get("admin/vnews.aspx?jbid=4");
         Assert.Contains($"dispnew.aspx?id={id}\">审核公文</a>", b.Page);
         Assert.DoesNotContain("删掉公文", b.Page);
-        b.Get($"admin/vnews.aspx?Sh=1&id={id}");
+        Assert.Contains($"href=\"?Sh=2&amp;id={id}\">退回</a>", b.Page);
+        b.Get("admin/vnews.aspx" + System.Net.WebUtility.HtmlDecode(Regex.Match(b.Page, $"href=\"([^\"]+)\">审核</a>").Groups[1].Value));
         Assert.Equal(5, site.Scalar("select isState from news where id=@id", ("@id", id)));
         b.Get($"admin/vnews.aspx?Sh=2&id={id}");
         Assert.Equal(1, site.Scalar("select isState from news where id=@id", ("@id", id)));
@@ -141,9 +142,9 @@ public class ProjectTests
     [Fact]
     public void UeditnewsListsTheUsersRowsAndDeletes()
     {
-        site.Sql("insert into tblUser (UserName, Psw) values ('reader', 'pw')");
-        object mine = News("我的公文", 4, persons: ";reader;");
-        News("他的公文", 4, persons: ";other;");
+        site.Sql("insert into tblUser (UserName, Psw, 省份) values ('reader', 'pw', '四川')");
+        object mine = News("我的公文", 4, persons: ";reader;", province: "四川");
+        News("他的公文", 4, persons: ";other;", province: "四川");
         Browser b = new Browser(site).Get("ulogin.aspx").Post(("tname", "reader"), ("tpass", "pw"), ("Button1", "登录"));
         b.Get("admin/Ueditnews.aspx");
         Assert.Contains($"dispnew.aspx?id={mine}\">我的公文</a>", b.Page);
@@ -167,6 +168,20 @@ public class ProjectTests
         string row = Regex.Match(b.Page, "review1</a>.*?</tr>", RegexOptions.Singleline).Value;
         b.Post(("__EVENTTARGET", Regex.Match(row, "__doPostBack\\(&#39;([^&]+)&#39;").Groups[1].Value), ("__EVENTARGUMENT", ""));
         Assert.Empty(site.Sql("select * from tblUser where UserID=@id", ("@id", id)));
+    }
+
+    [Fact]
+    public void ViewUser1ListsByTheReviewersRightsAndEditApproves()
+    {
+        site.Sql("insert into tblUser (UserName, Psw, 省份, 权限) values ('checker', 'pw', '江苏', 1)");
+        site.Sql("insert into tblUser (UserName, Psw, 省份, 权限, isapply) values ('newcomer', 'pw', '江苏', 0, 0)");
+        site.Sql("insert into tblUser (UserName, Psw, 省份, 权限, isapply) values ('outsider', 'pw', '广东', 0, 0)");
+        Browser b = new Browser(site).Get("ulogin.aspx").Post(("tname", "checker"), ("tpass", "pw"), ("Button1", "登录"));
+        Assert.Contains("edit.aspx?id=newcomer\">newcomer</a>", b.Get("admin/View_User1.aspx").Page);
+        Assert.DoesNotContain("outsider", b.Page);
+        Assert.Contains("审核成功", b.Get("edit.aspx?id=newcomer").Post(("Button2", "审核")).Page);
+        Assert.Equal(1, site.Scalar("select isapply from tblUser where UserName='newcomer'"));
+        Assert.DoesNotContain("newcomer", b.Get("admin/View_User1.aspx").Page);
     }
 
     [Fact]

@@ -29,6 +29,8 @@
 									<asp:HyperLinkColumn DataNavigateUrlField="id" DataNavigateUrlFormatString="dispnew.aspx?id={0}" DataTextField="title"
 										HeaderText="公文标题"></asp:HyperLinkColumn>
 									<asp:BoundColumn DataField="t1" HeaderText="金额"></asp:BoundColumn>
+									<asp:HyperLinkColumn DataNavigateUrlField="id" DataNavigateUrlFormatString="?Sh=1&amp;id={0}" Text="审核"></asp:HyperLinkColumn>
+									<asp:HyperLinkColumn DataNavigateUrlField="id" DataNavigateUrlFormatString="?Sh=2&amp;id={0}" Text="退回"></asp:HyperLinkColumn>
 									<asp:ButtonColumn CommandName="Delete" Text="删除"></asp:ButtonColumn>
 								</Columns>
 								<AlternatingItemStyle HorizontalAlign="Center" BackColor="White" ForeColor="#284775"></AlternatingItemStyle>

@@ -55,6 +55,8 @@ namespace person
 
 
                     DataRow rp= ds.Tables["tblUser"].Rows[0];
+                    Session["bm"] = rp["省份"].ToString();
+                    Session["qx"] = rp["权限"].ToString();
                     Session["kind"] = "11";
                   
                     Response.Write("<script>parent.location.href='admin/manage.aspx';</script>");
