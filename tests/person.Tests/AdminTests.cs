@@ -35,7 +35,7 @@ public class AdminTests
         return b;
     }
 
-    static string Target(string page, string text) =>
+    internal static string Target(string page, string text) =>
         Regex.Match(page, "__doPostBack\\(&#39;([^&]+)&#39;,&#39;&#39;\\)\"[^>]*>" + text + "</a>").Groups[1].Value;
 
     [Fact]

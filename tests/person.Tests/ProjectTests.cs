@@ -24,8 +24,7 @@ public class ProjectTests
     }
 
     static string Delete(string page, object id) =>
-        Regex.Match(Regex.Match(page, $"id={id}\".*?</tr>", RegexOptions.Singleline).Value,
-            "__doPostBack\\(&#39;([^&]+)&#39;,&#39;&#39;\\)\"[^>]*>删除</a>").Groups[1].Value;
+        AdminTests.Target(Regex.Match(page, $"id={id}\".*?</tr>", RegexOptions.Singleline).Value, "删除");
 
     [Fact]
     public void AddGysSavesAProjectWithItsRichText()
@@ -62,7 +61,7 @@ public class ProjectTests
         b.Get("admin/edit_Gys.aspx");
         Assert.Contains($"disp_gys.aspx?id={id}\">列表项目</a>", b.Page);
         Assert.DoesNotContain("翻页9", b.Page);
-        b.Post(("__EVENTTARGET", Regex.Match(b.Page, "__doPostBack\\(&#39;([^&]+)&#39;,&#39;&#39;\\)\"[^>]*>&gt;</a>").Groups[1].Value), ("__EVENTARGUMENT", ""));
+        b.Post(("__EVENTTARGET", AdminTests.Target(b.Page, "&gt;")), ("__EVENTARGUMENT", ""));
         Assert.Contains("翻页9", b.Page);
         b.Get("admin/edit_Gys.aspx");
         b.Post(("__EVENTTARGET", Delete(b.Page, id)), ("__EVENTARGUMENT", ""));
