@@ -196,6 +196,9 @@ namespace WebServer
 
         public override void SendKnownResponseHeader(int index, string value)
         {
+            // As ASP.NET on .NET Framework does, a text answer names its charset (Mono's leaves it off).
+            if (index == HeaderContentType && value.StartsWith("text/") && !value.Contains("charset="))
+                value += "; charset=" + HttpContext.Current.Response.Charset;
             Response.Headers.Add(new[] { GetKnownResponseHeaderName(index), value });
         }
 

@@ -50,19 +50,23 @@ public class ProjectTests
     }
 
     [Fact]
-    public void EditGysListsPagesAndDeletesAfterTheAdminLogin()
+    public void EditGysListsPagesFiltersAndDeletesAfterTheAdminLogin()
     {
         Assert.Contains("Incorrect syntax near", new Browser(site).Get("admin/edit_Gys.aspx").Page);
         site.Sql("delete from 项目");
         object id = Project("列表项目");
         for (int i = 0; i < 10; i++) Project("翻页" + i);
         Browser b = AdminTests.Admin(site);
-        b.Charset = System.Text.Encoding.GetEncoding("gb2312");
         b.Get("admin/edit_Gys.aspx");
         Assert.Contains($"disp_gys.aspx?id={id}\">列表项目</a>", b.Page);
         Assert.DoesNotContain("翻页9", b.Page);
         b.Post(("__EVENTTARGET", AdminTests.Target(b.Page, "&gt;")), ("__EVENTARGUMENT", ""));
         Assert.Contains("翻页9", b.Page);
+        b.Post(("TextBox1", "翻页"), ("Button1", "筛选"));
+        Assert.Equal("/admin/edit_Gys.aspx", b.Location);
+        Assert.DoesNotContain("列表项目", b.Get("admin/edit_Gys.aspx").Page);
+        Assert.Contains("翻页9", b.Page);
+        Assert.Contains("列表项目", b.Post(("Button2", "返回")).Page);
         b.Get("admin/edit_Gys.aspx");
         b.Post(("__EVENTTARGET", Delete(b.Page, id)), ("__EVENTARGUMENT", ""));
         Assert.Empty(site.Sql("select * from 项目 where id=@id", ("@id", id)));
@@ -125,7 +129,7 @@ public class ProjectTests
     {
         object id = News("审核公文", 3, state: 4);
         object gone = News("删掉公文", 3, state: 6);
-        Browser b = new Browser(site) { Charset = System.Text.Encoding.GetEncoding("gb2312") }.Get("admin/vnews.aspx?jbid=4");
+        Browser b = new Browser(site).Get("admin/vnews.aspx?jbid=4");
         Assert.Contains($"dispnew.aspx?id={id}\">审核公文</a>", b.Page);
         Assert.DoesNotContain("删掉公文", b.Page);
         Assert.Contains($"href=\"?Sh=2&amp;id={id}\">退回</a>", b.Page);

@@ -113,8 +113,8 @@ public sealed class Browser
     public string Page = "";
     public string Location;
     public string ContentType;
-    /// <summary>How the pages are read: Mono names no charset, and pages marked ResponseEncoding="gb2312" are in that one.</summary>
-    public System.Text.Encoding Charset = System.Text.Encoding.UTF8;
+    /// <summary>The charset that the last answer's Content-Type names: its page is read, and its form posted, in it.</summary>
+    System.Text.Encoding charset = System.Text.Encoding.UTF8;
     string lastPath;
 
     public Browser(Site site)
@@ -142,7 +142,11 @@ public sealed class Browser
         foreach (Match m in Regex.Matches(Page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
             form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
         foreach ((string name, string value) in fields) form[name] = value;
-        return Answer(http.PostAsync(site.Url(lastPath), new FormUrlEncodedContent(form)).GetAwaiter().GetResult());
+        // As a browser posts: the fields URL-encoded in the page's charset, which the Content-Type leaves unnamed.
+        StringContent body = new StringContent(string.Join("&", form.Select(f =>
+            System.Web.HttpUtility.UrlEncode(f.Key, charset) + "=" + System.Web.HttpUtility.UrlEncode(f.Value, charset))));
+        body.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
+        return Answer(http.PostAsync(site.Url(lastPath), body).GetAwaiter().GetResult());
     }
 
     Browser Answer(HttpResponseMessage response)
@@ -150,7 +154,9 @@ public sealed class Browser
         Status = response.StatusCode;
         Location = response.Headers.Location?.ToString();
         ContentType = response.Content.Headers.ContentType?.MediaType;
-        Page = Charset.GetString(response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult());
+        string name = response.Content.Headers.ContentType?.CharSet;
+        charset = name == null ? System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding(name);
+        Page = charset.GetString(response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult());
         return this;
     }
 }

@@ -90,7 +90,7 @@ namespace person.admin
             }
             string ssql = " where id in(select id from gys where  projectName like '" + "%" + this.TextBox1.Text.Replace("'", "''") + "%" + "'" + sql + ")";
             Session["sql"] = ssql;
-            Response.Redirect("gys_aq.aspx?lei=1");
+            Response.Redirect("edit_Gys.aspx");
             Response.End();
 		}
 
@@ -98,6 +98,7 @@ namespace person.admin
 		{
 			Session["sql"]="";
 			TextBox1.Text="";
+			ACount2();
 		}
 
         protected void dgnew_SelectedIndexChanged(object sender, EventArgs e)
