@@ -196,8 +196,10 @@ namespace WebServer
 
         public override void SendKnownResponseHeader(int index, string value)
         {
-            // As ASP.NET on .NET Framework does, a text answer names its charset (Mono's leaves it off).
-            if (index == HeaderContentType && value.StartsWith("text/") && !value.Contains("charset="))
+            // As ASP.NET on .NET Framework does, a page's text answer names its charset (Mono's leaves it off);
+            // a static file goes out without one, so that its own meta applies.
+            if (index == HeaderContentType && value.StartsWith("text/") && !value.Contains("charset=")
+                && HttpContext.Current.Handler is System.Web.UI.Page)
                 value += "; charset=" + HttpContext.Current.Response.Charset;
             Response.Headers.Add(new[] { GetKnownResponseHeaderName(index), value });
         }

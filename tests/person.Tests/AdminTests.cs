@@ -1,4 +1,3 @@
-using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -48,7 +47,7 @@ public class AdminTests
         Assert.Contains("请输入验证码或验证码不正确", b.Get("admin/default.aspx").Post(LoginForm("right", wrongCode)).Page);
         b.Get("admin/default.aspx").Post(LoginForm("wrong", code));
         Assert.Equal("/admin/fail.htm", b.Location);
-        Assert.Equal(HttpStatusCode.OK, b.Get("admin/fail.htm").Status);
+        Assert.Contains("用户名或密码错误", b.Get("admin/fail.htm").Page);
         Assert.Equal("/admin/default.aspx", new Browser(site).Get("admin/editcoll.aspx").Location);
     }
 
