@@ -45,6 +45,10 @@ public class AdminTests
         string code = CheckCode(site, b);
         string wrongCode = code == "0000" ? "1111" : "0000";
         Assert.Contains("请输入验证码或验证码不正确", b.Get("admin/default.aspx").Post(LoginForm("right", wrongCode)).Page);
+        // A code counts for one try, and a wrong one is told before the password's answer.
+        Assert.Contains("请输入验证码或验证码不正确", b.Get("admin/default.aspx").Post(LoginForm("right", code)).Page);
+        Assert.Contains("请输入验证码或验证码不正确", b.Get("admin/default.aspx").Post(LoginForm("wrong", wrongCode)).Page);
+        code = CheckCode(site, b);
         b.Get("admin/default.aspx").Post(LoginForm("wrong", code));
         Assert.Equal("/admin/fail.htm", b.Location);
         Assert.Contains("用户名或密码错误", b.Get("admin/fail.htm").Page);
@@ -107,10 +111,13 @@ public class AdminTests
         Assert.Equal("/admin/editcoll.aspx", b.Location);
         Assert.Equal(new object[] { "文章乙", "新正文" }, site.Sql("select c_title, c_content from collection where c_id=@id", ("@id", id)).Single());
 
-        b.Get("admin/editcoll.aspx");
+        // Ten newer articles leave it alone on page 2; deleting it there lists page 1.
+        for (int i = 0; i < 10; i++) site.Sql("insert into collection (c_title, c_content) values ('文章丙', '正文')");
+        b.Get("admin/editcoll.aspx").Post(("__EVENTTARGET", Target(b.Page, "2")), ("__EVENTARGUMENT", ""));
         string row = Regex.Match(b.Page, $"c_id={id}\">.*?</tr>", RegexOptions.Singleline).Value;
         b.Post(("__EVENTTARGET", Target(row, "删除")), ("__EVENTARGUMENT", ""));
         Assert.Empty(site.Sql("select * from collection where c_id=@id", ("@id", id)));
+        Assert.Contains("文章丙</a>", b.Page);
     }
 
     [Fact]

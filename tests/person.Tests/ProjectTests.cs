@@ -190,12 +190,18 @@ public class ProjectTests
     [Fact]
     public void ViewUserListsOnlyForAnAuthenticatedUser()
     {
-        site.Sql("insert into tblUser (UserName, Psw, 省份) values ('counted1', 'pw', '浙江')");
+        site.Sql("delete from tblUser");
+        for (int i = 1; i <= 11; i++) site.Sql("insert into tblUser (UserName, Psw, 省份) values (@n, 'pw', '浙江')", ("@n", "counted" + i));
         string anonymous = new Browser(site).Get("admin/View_User.aspx").Page;
         Assert.Contains("history.go(-1)", anonymous);
         Assert.DoesNotContain("counted1", anonymous);
         Browser b = new Browser(site, "inspector").Get("admin/View_User.aspx");
         Assert.DoesNotContain("history.go(-1)", b.Page);
+        // The eleventh user stands alone on page 2; deleting him there lists page 1.
+        object[] last = site.Sql("select UserID, UserName from tblUser order by UserID").Last();
+        b.Post(("__EVENTTARGET", AdminTests.Target(b.Page, "&gt;")), ("__EVENTARGUMENT", ""));
+        b.Post(("__EVENTTARGET", Delete(b.Page, last[1])), ("__EVENTARGUMENT", ""));
+        Assert.Empty(site.Sql("select * from tblUser where UserID=@id", ("@id", last[0])));
         object[] first = site.Sql("select UserID, UserName from tblUser order by UserID").First();
         object users = site.Scalar("select count(*) from tblUser");
         Assert.Contains($"edit.aspx?id={first[1]}\"", b.Page);

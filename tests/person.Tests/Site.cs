@@ -28,7 +28,9 @@ public sealed class Site : IDisposable
 
         int sqlPort = FreePort();
         string config = Path.Combine(Root, "web.config");
-        File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1,14330", "127.0.0.1," + sqlPort));
+        // One pooled connection, given up after 3 s: a page that leaves its connection open fails the next request.
+        File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1,14330", "127.0.0.1," + sqlPort)
+            .Replace("Encrypt=false", "Encrypt=false;Max Pool Size=1;Connect Timeout=3"));
         ConnectionString = "Data Source=127.0.0.1," + sqlPort + ";User ID=person;Password=person;Encrypt=false;Pooling=false";
         string[] sqlArgs = { sqlPort.ToString(), Path.Combine(Root, "App_Data", "schema.sql"), Path.Combine(Root, "App_Data", "person.db") };
         new Thread(() => SqlServer.Program.Main(sqlArgs)) { IsBackground = true }.Start();

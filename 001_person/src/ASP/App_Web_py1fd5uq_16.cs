@@ -290,8 +290,12 @@ namespace person.admin {
                 conn.Open();
                 System.Data.DataSet ds = new System.Data.DataSet();
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select * from 年度统计_按派出所  order by ID ", conn);
-                da.Fill(ds, "年度统计_按派出所");
-                conn.Close();
+                try {
+                    da.Fill(ds, "年度统计_按派出所");
+                }
+                finally {
+                    conn.Close();
+                }
                 this.dgnew.DataSource = ds.Tables["年度统计_按派出所"].DefaultView;
                 this.dgnew.DataBind();
             }
@@ -319,16 +323,25 @@ namespace person.admin {
                 System.Data.DataSet ds = new System.Data.DataSet();
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("delete from 年度统计_按派出所 where Userid=@id", conn);
                 da.SelectCommand.Parameters.AddWithValue("@id", this.Session["id"]);
-                da.Fill(ds, "年度统计_按派出所");
-                conn.Close();
+                try {
+                    da.Fill(ds, "年度统计_按派出所");
+                }
+                finally {
+                    conn.Close();
+                }
                 this.dgnew.EditItemIndex = -1;
                 System.Data.SqlClient.SqlConnection conn1 = DB.createConn();
                 conn1.Open();
                 System.Data.DataSet ds1 = new System.Data.DataSet();
                 System.Data.SqlClient.SqlDataAdapter da1 = new System.Data.SqlClient.SqlDataAdapter("select * from 年度统计_按派出所  order by ID ", conn1);
-                da1.Fill(ds1, "年度统计_按派出所");
-                conn1.Close();
+                try {
+                    da1.Fill(ds1, "年度统计_按派出所");
+                }
+                finally {
+                    conn1.Close();
+                }
                 this.dgnew.DataSource = ds1.Tables["年度统计_按派出所"].DefaultView;
+                if (dgnew.CurrentPageIndex > 0 && dgnew.CurrentPageIndex * dgnew.PageSize >= ds1.Tables["年度统计_按派出所"].Rows.Count) dgnew.CurrentPageIndex--;
                 this.dgnew.DataBind();
             }
         }
@@ -339,8 +352,12 @@ namespace person.admin {
             conn.Open();
             System.Data.DataSet ds = new System.Data.DataSet();
             System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select * from 年度统计_按派出所  order by ID ", conn);
-            da.Fill(ds, "年度统计_按派出所");
-            conn.Close();
+            try {
+                da.Fill(ds, "年度统计_按派出所");
+            }
+            finally {
+                conn.Close();
+            }
             this.dgnew.DataSource = ds.Tables["年度统计_按派出所"].DefaultView;
             this.dgnew.DataBind();
         }

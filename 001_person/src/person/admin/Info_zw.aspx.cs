@@ -33,11 +33,17 @@ namespace person.admin
                 SqlConnection conn = DB.createConn();
                 conn.Open();
                 SqlCommand command = new SqlCommand(str, conn);
-                command.Parameters.AddWithValue("@title", this.txtTitle.Text.Trim());
-                command.Parameters.AddWithValue("@right", this.TextBox1.Text.Trim());
-                command.ExecuteNonQuery();
-                command.Connection.Close();
-                conn.Close();
+                try
+                {
+                    command.Parameters.AddWithValue("@title", this.txtTitle.Text.Trim());
+                    command.Parameters.AddWithValue("@right", this.TextBox1.Text.Trim());
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    command.Connection.Close();
+                    conn.Close();
+                }
             }
             this.BindGrid();
         }
@@ -73,9 +79,15 @@ namespace person.admin
                     SqlConnection connection = DB.createConn();
                     connection.Open();
                     SqlCommand command = new SqlCommand("delete   " + this.tblName + " where id=@id", connection);
-                    command.Parameters.AddWithValue("@id", base.Request.Params["id"]);
-                    command.ExecuteNonQuery();
-                    connection.Close();
+                    try
+                    {
+                        command.Parameters.AddWithValue("@id", base.Request.Params["id"]);
+                        command.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        connection.Close();
+                    }
                 }
                 this.BindGrid();
             }

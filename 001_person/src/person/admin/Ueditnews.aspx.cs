@@ -108,6 +108,7 @@ public string p="";
 			sqlDel.Parameters.AddWithValue("@id", nids);
 			conn.Open();
 			sqlDel.ExecuteNonQuery();
+			conn.Close();
 			
 			try
 			{
@@ -120,6 +121,7 @@ public string p="";
 					dgnew.CurrentPageIndex -= 1;
 					datanew();
 				}
+				else throw;
 			}
 		}
 

@@ -102,6 +102,7 @@ namespace person.admin
 			sqlDel.Parameters.AddWithValue("@Userid", nids);
 			conn.Open();
 			sqlDel.ExecuteNonQuery();
+			conn.Close();
 			
 			try
 			{
@@ -114,6 +115,7 @@ namespace person.admin
 					dgnew.CurrentPageIndex -= 1;
 					datanew();
 				}
+				else throw;
 			}
 		}
 	}

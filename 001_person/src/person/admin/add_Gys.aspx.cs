@@ -69,18 +69,24 @@ namespace person.admin
 
             string insertstr;
             SqlCommand cmd;
-            insertstr = "Insert into 项目(项目名称,项目举行地点,所属大类,项目举行时间,项目类型,项目责任人姓名,项目责任人联系方式,项目情况简介) values (@title, @place, @kind, @time, @type, @person, @contact, @intro)";
-            cmd = new SqlCommand(insertstr, conn);
-            cmd.Parameters.AddWithValue("@title", tbtitle.Text.Trim());
-            cmd.Parameters.AddWithValue("@place", t1.Text);
-            cmd.Parameters.AddWithValue("@kind", dplKind.Text);
-            cmd.Parameters.AddWithValue("@time", t3.Text);
-            cmd.Parameters.AddWithValue("@type", t4.Text);
-            cmd.Parameters.AddWithValue("@person", t5.Text);
-            cmd.Parameters.AddWithValue("@contact", t6.Text);
-            cmd.Parameters.AddWithValue("@intro", Freetextbox1.Text);
-            cmd.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                insertstr = "Insert into 项目(项目名称,项目举行地点,所属大类,项目举行时间,项目类型,项目责任人姓名,项目责任人联系方式,项目情况简介) values (@title, @place, @kind, @time, @type, @person, @contact, @intro)";
+                cmd = new SqlCommand(insertstr, conn);
+                cmd.Parameters.AddWithValue("@title", tbtitle.Text.Trim());
+                cmd.Parameters.AddWithValue("@place", t1.Text);
+                cmd.Parameters.AddWithValue("@kind", dplKind.Text);
+                cmd.Parameters.AddWithValue("@time", t3.Text);
+                cmd.Parameters.AddWithValue("@type", t4.Text);
+                cmd.Parameters.AddWithValue("@person", t5.Text);
+                cmd.Parameters.AddWithValue("@contact", t6.Text);
+                cmd.Parameters.AddWithValue("@intro", Freetextbox1.Text);
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
             Response.Write("新增成功");
         }
     }

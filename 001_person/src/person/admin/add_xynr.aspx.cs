@@ -81,6 +81,7 @@ namespace person.admin
 			cmd.Parameters.AddWithValue("@t5", t5.Text);
 			cmd.Parameters.AddWithValue("@t6", t6.Text);
 			cmd.ExecuteNonQuery();
+			conn.Close();
 			Response.Write("新增成功");
 		}
 	}

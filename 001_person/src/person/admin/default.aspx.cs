@@ -62,6 +62,9 @@ namespace person.admin
 		private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
 			string userpass=md5(tpass.Text.Trim(),16);
+			// A check code counts for one try only, and is checked before the password's answer is shown.
+			string check=(string)Session["check"];
+			Session["check"]=null;
 				SqlConnection myconnection=DB.createConn();// 打开数据库
 				myconnection.Open();
 				string pdSql="select count(*) from admin where username=@username and userpass=@userpass";
@@ -73,9 +76,9 @@ namespace person.admin
 			try
 			{
 				int count=Convert.ToInt32(myCommand.ExecuteScalar());
-				if(count>0)
+				if(count>0||TextBox1.Text!=check)
 				{
-					if(TextBox1.Text==(Session["check"]).ToString())
+					if(TextBox1.Text==check)
 					{
 							Session["admin"]=true;
 							Session["LoginUser"]="3";
@@ -102,6 +105,10 @@ namespace person.admin
 			catch
 			{
 				Response.Write("<script>alert('对不起，出错了')</script>");
+			}
+			finally
+			{
+				myconnection.Close();
 			}
 		}
 	}

@@ -60,20 +60,26 @@ namespace person.admin
                 // Single quotes are doubled so the id stays inside the quoted literal, e.g. 5'1
                 // becomes '5''1'.
                 SqlDataReader read = DBcon.myexecutereader("select * from 项目 where id='" + LID.Text.Replace("'", "''") + "'");
-                // This assumes a matching row exists. With none, the GetValue calls below throw.
-                read.Read();
-                // Columns are read by position (1 to 3 into t1 to t3), so the table's column order
-                // must not change.
-                t1.Text = read.GetValue(1).ToString();
-                t2.Text = read.GetValue(2).ToString();
-                t3.Text = read.GetValue(3).ToString();
-                // Column 4 is copied only when its text is non-empty. A DBNull gives "" and leaves
-                // the editor's existing text. The cast requires a string column.
-                if (read.GetValue(4).ToString() != "")
+                try
                 {
-                    Freetextbox1.Text = (string)read.GetValue(4);
+                    // This assumes a matching row exists. With none, the GetValue calls below throw.
+                    read.Read();
+                    // Columns are read by position (1 to 3 into t1 to t3), so the table's column order
+                    // must not change.
+                    t1.Text = read.GetValue(1).ToString();
+                    t2.Text = read.GetValue(2).ToString();
+                    t3.Text = read.GetValue(3).ToString();
+                    // Column 4 is copied only when its text is non-empty. A DBNull gives "" and leaves
+                    // the editor's existing text. The cast requires a string column.
+                    if (read.GetValue(4).ToString() != "")
+                    {
+                        Freetextbox1.Text = (string)read.GetValue(4);
+                    }
                 }
-                read.Close();
+                finally
+                {
+                    read.Close();
+                }
 
             }
 		}

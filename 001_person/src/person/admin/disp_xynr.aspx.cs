@@ -57,9 +57,13 @@ namespace person.admin {
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select * from 协议内容 where id=@id", conn);
                 da.SelectCommand.Parameters.AddWithValue("@id", newid);
                 System.Data.DataSet ds = new System.Data.DataSet();
-                da.Fill(ds, "协议内容");
-                dr = ds.Tables["协议内容"].Rows[0];
-                conn.Close();
+                try {
+                    da.Fill(ds, "协议内容");
+                    dr = ds.Tables["协议内容"].Rows[0];
+                }
+                finally {
+                    conn.Close();
+                }
                 tbtitle.Text = dr[1].ToString();
                 t1.Text = dr[2].ToString();
                 t2.Text = dr[3].ToString();

@@ -35,9 +35,15 @@ namespace person.admin
                 DataSet ds = new DataSet();
                 SqlDataAdapter adapter = new SqlDataAdapter("select * from news where id=@id", conn);
                 adapter.SelectCommand.Parameters.AddWithValue("@id", this.newid);
-                adapter.Fill(ds, "news");
-                this.dr = ds.Tables["news"].Rows[0];
-                conn.Close();
+                try
+                {
+                    adapter.Fill(ds, "news");
+                    this.dr = ds.Tables["news"].Rows[0];
+                }
+                finally
+                {
+                    conn.Close();
+                }
                 if (this.dr["kind"].ToString() == "1")
                 {
                     base.Response.Redirect("add_tzs.aspx?action=edit&id=" + this.newid);

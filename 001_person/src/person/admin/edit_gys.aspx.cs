@@ -48,6 +48,7 @@ namespace person.admin
 			cmd.Parameters.AddWithValue("@id",sid);
 			conn.Open();
 			cmd.ExecuteNonQuery();
+			conn.Close();
 			try
 			{
 				ACount2();
@@ -59,6 +60,7 @@ namespace person.admin
 				dgnew.CurrentPageIndex=dgnew.CurrentPageIndex-1;
                 ACount2();
 				}
+				else throw;
 			}
 		}
 		protected void Button1_Click(object sender, System.EventArgs e)

@@ -42,10 +42,11 @@ namespace person.admin
             command.Parameters.AddWithValue("@id", str2);
             connection.Open();
             command.ExecuteNonQuery();
+            connection.Close();
             // Deleting the last row on the final page can leave CurrentPageIndex past the page
             // count, which makes DataBind throw. For example, with 11 rows at 10 per page,
             // deleting row 11 on page index 1 leaves one page, so the catch steps back to index 0
-            // and rebinds. On page 0 nothing is retried.
+            // and rebinds. On page 0 nothing is retried, and the error is passed on.
             try
             {
                 this.datanew();
@@ -57,6 +58,7 @@ namespace person.admin
                     this.dgnew.CurrentPageIndex--;
                     this.datanew();
                 }
+                else throw;
             }
         }
 

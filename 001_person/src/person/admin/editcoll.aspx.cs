@@ -32,6 +32,7 @@ namespace person.admin
             da.Fill(ds, "collection");
             DataGrid1.DataKeyField = "c_id";
             DataGrid1.DataSource = ds.Tables["collection"];
+            if (DataGrid1.CurrentPageIndex > 0 && DataGrid1.CurrentPageIndex * DataGrid1.PageSize >= ds.Tables["collection"].Rows.Count) DataGrid1.CurrentPageIndex--;
             DataGrid1.DataBind();
             conn.Close();
         }

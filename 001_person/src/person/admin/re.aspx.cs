@@ -34,7 +34,7 @@ namespace person.admin
      private void guestre()
 			{	
 				string id=Request.Params["id"];	
-				Lbid.Text=id;
+				Lbid.Text=Server.HtmlEncode(id);
 				SqlConnection conn=DB.createConn();
 				conn.Open();
 				SqlCommand cmd=new System.Data.SqlClient.SqlCommand("select title,ly,re from guest where id=@id",conn);

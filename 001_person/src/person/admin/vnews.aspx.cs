@@ -81,6 +81,7 @@ namespace person.admin
                 t_sqlcmd.Connection = conn;
                 t_sqlcmd.Parameters.AddWithValue("@id", (object)Request.Params["id"] ?? DBNull.Value);
                 t_sqlcmd.ExecuteNonQuery();
+                conn.Close();
 
 				Response.Redirect("vnews.aspx?jbid="+Session["jbid"]);
 				Response.End();
@@ -144,6 +145,7 @@ namespace person.admin
 			cmd.Parameters.AddWithValue("@id",sid);
 			conn.Open();
 			cmd.ExecuteNonQuery();
+			conn.Close();
 			try
 			{
 				datanew();
@@ -155,6 +157,7 @@ namespace person.admin
 				dgnew.CurrentPageIndex=dgnew.CurrentPageIndex-1;
 				datanew();
 				}
+				else throw;
 			}
 		}
 
