@@ -42,14 +42,16 @@ public class VisitorTests
     [Fact]
     public void EditShowsAndSavesTheUsersData()
     {
-        site.Sql("insert into tblUser (UserName, Psw, 体重) values ('edit1', 'pw', '60')");
-        Browser b = new Browser(site).Get("edit.aspx?id=edit1");
+        Assert.Equal("/ulogin.aspx", new Browser(site).Get("edit.aspx?id=edit1").Location);
+        Browser b = LoggedIn("edit1");
+        site.Sql("update tblUser set 体重='60' where UserName='edit1'");
+        b.Get("edit.aspx?id=edit1");
         Assert.Contains("value=\"60\" name=\"txtWeight\"", b.Page);
         b.Post(("txtPsw", "pw2"), ("txtWeight", "65"), ("txtOld", "41"), ("txtHeight", "175"), ("txtNode", "改过"), ("Button1", "修改"));
         Assert.Contains("修改成功", b.Page);
         Assert.Equal(new object[] { "pw2", "65", "41", "175", "改过" },
             site.Sql("select Psw, 体重, 年龄, 身高, 备注 from tblUser where UserName='edit1'").Single());
-        Assert.Contains("对不起参数有误", new Browser(site).Get("edit.aspx?id=nobody").Page);
+        Assert.Contains("对不起参数有误", b.Get("edit.aspx?id=nobody").Page);
     }
 
     [Fact]

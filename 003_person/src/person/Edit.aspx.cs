@@ -15,7 +15,6 @@ namespace person
         protected void Button1_Click(object sender, EventArgs e)
         {
             SqlConnection cn = DB.createConn();
-            cn.Open();
             if (this.txtUserName.Text.ToString().Length == 0)
             { Response.Write("<script>alert('用户名称未填写')</script>"); return; }
             if (this.txtPsw.Text.ToString().Length == 0)
@@ -38,11 +37,18 @@ namespace person
              kcml.Parameters.AddWithValue("@Height", height);
              kcml.Parameters.AddWithValue("@Note", note);
              kcml.Parameters.AddWithValue("@UserName", Label1.Text);
+             cn.Open();
              kcml.ExecuteNonQuery();
+             cn.Close();
              Response.Write("<script>alert('修改成功')</script>");
         }
         protected void Page_Load(object sender, EventArgs e)
         {
+            // Only a logged-in user (ulogin.aspx) or a signed-in reviewer (admin/View_User.aspx) opens or approves a user's data.
+            if (Session["User"] == null && User.Identity.Name == "")
+            {
+                Response.Redirect("ulogin.aspx");
+            }
             if (!this.IsPostBack)
             {
 
@@ -68,6 +74,7 @@ namespace person
                 else
                 {
                     dr.Close();
+                    cn.Close();
                     Response.Write("对不起参数有误");
                     Response.End();
                 }
@@ -83,6 +90,7 @@ namespace person
             SqlCommand sqlcmd = new SqlCommand(sqln, cn);
             sqlcmd.Parameters.AddWithValue("@UserName", Label1.Text);
             sqlcmd.ExecuteNonQuery();
+            cn.Close();
             Response.Write("<script>alert('审核成功')</script>");
 
         }

@@ -78,6 +78,10 @@ namespace person
 
                 Response.Write("<script>alert('对不起，出错了');</script>");
             }
+            finally
+            {
+                cn.Close();
+            }
         }
     }
 }
