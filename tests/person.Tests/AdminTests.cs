@@ -123,10 +123,10 @@ public class AdminTests
     [Fact]
     public void JsLogWritesTheNewsTimeAndUser()
     {
-        site.Sql("insert into news (title, kind, loguser, newtime) values ('jslog', 1, '记录员', '2026-03-04 05:06:07')");
+        site.Sql("insert into news (title, kind, loguser, newtime) values ('jslog', 1, 'O''Neil', '2026-03-04 05:06:07')");
         object id = site.Scalar("select id from news where title='jslog'");
         string page = new Browser(site).Get($"admin/jsLog.aspx?id={id}").Page;
         Assert.StartsWith($"document.writeln(' <a href=dispnew.aspx?id={id} target=_blank>原始修改时间:", page);
-        Assert.Contains("2026 05:06:07 修改者:记录员</a><br>');", page);
+        Assert.Contains("2026 05:06:07 修改者:O\\u0026#39;Neil</a><br>');", page);
     }
 }

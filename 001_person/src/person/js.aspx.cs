@@ -34,7 +34,7 @@ namespace person
 			sHtml="document.writeln('意见:"+JsText(dr["isNote"].ToString())+"<br>意见发布者:"+JsText(dr["isUser"].ToString())+"<br>');";
 		}
 
-		private static string JsText(string s)
+		internal static string JsText(string s)
 		{
 			string html=HttpUtility.HtmlEncode(s);
 			System.Text.StringBuilder sb=new System.Text.StringBuilder(html.Length);

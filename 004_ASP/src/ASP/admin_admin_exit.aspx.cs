@@ -170,6 +170,10 @@ namespace person.admin {
             {
                 Response.Write("<script>alert('对不起失败');history.go(-1);</script>");
             }
+            finally
+            {
+                conn.Close();
+            }
         }
     }
 }

@@ -223,10 +223,17 @@ namespace person {
             SqlDataAdapter da = new SqlDataAdapter("select * from news where id=@id", conn);
             da.SelectCommand.Parameters.AddWithValue("@id", (object)id ?? DBNull.Value);
             DataSet ds = new DataSet();
-            da.Fill(ds, "news");
-            DataRow dr = ds.Tables["news"].Rows[0];
-            conn.Close();
-            sHtml = "document.writeln(' <a href=dispnew.aspx?id=" + dr["id"] + " target=_blank>原始修改时间:" + dr["newtime"] + " 修改者:" + dr["loguser"] + "</a><br>');";
+            DataRow dr;
+            try
+            {
+                da.Fill(ds, "news");
+                dr = ds.Tables["news"].Rows[0];
+            }
+            finally
+            {
+                conn.Close();
+            }
+            sHtml = "document.writeln(' <a href=dispnew.aspx?id=" + dr["id"] + " target=_blank>原始修改时间:" + js.JsText(dr["newtime"].ToString()) + " 修改者:" + js.JsText(dr["loguser"].ToString()) + "</a><br>');";
         }
 
     }

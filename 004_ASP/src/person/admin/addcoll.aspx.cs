@@ -65,6 +65,7 @@ namespace person.admin
             {
                 Response.Write("对不起失败");
             }
+            myconn.Close();
 
         }
 

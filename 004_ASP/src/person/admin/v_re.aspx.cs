@@ -44,7 +44,7 @@ namespace person.admin
         {
             string id = Request.Params["id"];
 
-            Lbid.Text = id;
+            Lbid.Text = Server.HtmlEncode(id);
 
             SqlConnection myconn = DB.createConn();
             myconn.Open();
@@ -57,6 +57,8 @@ namespace person.admin
                 tbly.Text = mydr.GetValue(1).ToString();
                 tbre.Text = mydr.GetValue(2).ToString();
             }
+            mydr.Close();
+            myconn.Close();
         }
 
         #endregion
