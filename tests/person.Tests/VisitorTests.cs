@@ -92,8 +92,12 @@ public class VisitorTests
     [Fact]
     public void GuestBookNeedsALoginAndSavesAMessage()
     {
-        Assert.Contains("不登陆 无法发送信息", new Browser(site).Get("guest.aspx").Page);
+        Browser visitor = new Browser(site).Get("guest.aspx");
+        Assert.Contains("不登陆 无法发送信息", visitor.Page);
         Browser b = LoggedIn("guest1").Get("guest.aspx?toUser=admin");
+        visitor.Page = b.Page;
+        visitor.Post(("tbname", "访客"), ("tbtitle", "没登陆"), ("tbly", "留言"), ("Button3", "发送"));
+        Assert.Empty(site.Sql("select id from guest where title='没登陆'"));
         b.Post(("tbname", "访客"), ("DropDownList1", "image3.jpg"), ("tbtitle", "你好"), ("tbqq", "12345"), ("tbemail", "a@b.cn"),
             ("tburl", "http://a.cn"), ("tbly", "一行\n两行"), ("Button3", "发送"));
         Assert.Equal("/admin/admin_guest.aspx", b.Location);

@@ -73,6 +73,8 @@ namespace person
 			if (Session["User"] ==null)
 			{
 				Response.Write("<script>alert('不登陆 无法发送信息');window.close();</script>");
+				// Ends the request, so that a posted message is not saved either.
+				Response.End();
 				return;
 			}	
 			databindguest();
@@ -85,7 +87,14 @@ namespace person
 			myconn.Open();
 			SqlDataAdapter cmd = new SqlDataAdapter("select * from guest order by id desc",myconn);
 			DataSet ds =new DataSet();
-			cmd.Fill(ds,"guest");
+			try
+			{
+				cmd.Fill(ds,"guest");
+			}
+			finally
+			{
+				myconn.Close();
+			}
 			PagedDataSource objpage =new PagedDataSource();
 
 			//将要分页的数据放入分页控件中
@@ -128,7 +137,6 @@ namespace person
 			
 			Label3.Text=objpage.PageCount.ToString();
 			
-			myconn.Close();
 			
 
 		}
@@ -202,18 +210,24 @@ namespace person
 				SqlConnection myconn=DB.createConn();
 				myconn.Open();
 				SqlCommand Cmd=new SqlCommand(strSql,myconn);
-				Cmd.Parameters.AddWithValue("@name",name);
-				Cmd.Parameters.AddWithValue("@face",this.DropDownList1.SelectedItem.Value);
-				Cmd.Parameters.AddWithValue("@qq",qq);
-				Cmd.Parameters.AddWithValue("@email",email);
-				Cmd.Parameters.AddWithValue("@web",web);
-				Cmd.Parameters.AddWithValue("@ly",ly);
-				Cmd.Parameters.AddWithValue("@time",Convert.ToDateTime(time));
-				Cmd.Parameters.AddWithValue("@title",title);
-				Cmd.Parameters.AddWithValue("@user",Convert.ToString(Session["User"]));
-				Cmd.Parameters.AddWithValue("@toUser",Convert.ToString(Session["toUser"]));
-				Cmd.ExecuteNonQuery();
-				Cmd.Connection.Close();
+				try
+				{
+					Cmd.Parameters.AddWithValue("@name",name);
+					Cmd.Parameters.AddWithValue("@face",this.DropDownList1.SelectedItem.Value);
+					Cmd.Parameters.AddWithValue("@qq",qq);
+					Cmd.Parameters.AddWithValue("@email",email);
+					Cmd.Parameters.AddWithValue("@web",web);
+					Cmd.Parameters.AddWithValue("@ly",ly);
+					Cmd.Parameters.AddWithValue("@time",Convert.ToDateTime(time));
+					Cmd.Parameters.AddWithValue("@title",title);
+					Cmd.Parameters.AddWithValue("@user",Convert.ToString(Session["User"]));
+					Cmd.Parameters.AddWithValue("@toUser",Convert.ToString(Session["toUser"]));
+					Cmd.ExecuteNonQuery();
+				}
+				finally
+				{
+					Cmd.Connection.Close();
+				}
 
 				databindguest();			
 

@@ -57,7 +57,14 @@ namespace person
 			SqlDataAdapter cmd = new SqlDataAdapter("select * from news where kind=@kind order by id desc",myconn);
 			cmd.SelectCommand.Parameters.AddWithValue("@kind",(object)kind ?? DBNull.Value);
 			DataSet ds =new DataSet();
-			cmd.Fill(ds,"news");
+			try
+			{
+				cmd.Fill(ds,"news");
+			}
+			finally
+			{
+				myconn.Close();
+			}
 
 			this.DataGrid1.DataSource=ds.Tables["news"].DefaultView;
 			this.DataGrid1.DataBind();
