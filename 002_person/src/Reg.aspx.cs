@@ -16,7 +16,7 @@ namespace person
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            SqlConnection con; con = DB.createConn(); con.Open();
+            SqlConnection con; con = DB.createConn();
 
 
             if (txtUserName.Text.ToString().Length == 0)
@@ -61,7 +61,9 @@ namespace person
             cmd.Parameters.AddWithValue("@Old", nl);
             cmd.Parameters.AddWithValue("@Height", sg);
             cmd.Parameters.AddWithValue("@Node", node);
+            con.Open();
             cmd.ExecuteNonQuery();
+            con.Close();
             Session["User"] = txtUserName.Text.ToString();
 
             Response.Write("<script>alert('注册成功')</script>");
