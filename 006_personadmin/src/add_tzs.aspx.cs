@@ -28,9 +28,10 @@ namespace person.admin
                 // 添加项目
                 SqlConnection conn = DB.createConn();
                 newid=Request.Params["id"];
-                // Kept in the session because the click handler runs on a postback, after this
-                // block has been skipped.
+                // Kept because the click handler runs on a postback, after this block has been
+                // skipped: in the session for UnApply, and in this page's view state for the update.
                 Session["newid"] = newid;
+                ViewState["newid"] = newid;
                 SqlDataAdapter da = new SqlDataAdapter("SELECT 项目名称, 所属大类, id FROM 项目 order by 所属大类", conn);
                 DataSet ds = new DataSet();
                 da.Fill(ds, "项目");
@@ -45,8 +46,15 @@ namespace person.admin
                     SqlDataAdapter dr3 = new SqlDataAdapter("select * from view1 where id=@id", conn);
                     dr3.SelectCommand.Parameters.AddWithValue("@id", newid);
                     DataSet ds1 = new DataSet();
-                    dr3.Fill(ds1, "view1");
-                    dr = ds1.Tables["view1"].Rows[0];
+                    try
+                    {
+                        dr3.Fill(ds1, "view1");
+                        dr = ds1.Tables["view1"].Rows[0];
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     txtFen.Text = dr["fen"].ToString();
                     // In edit mode only the record's own user is listed, so the user stays the
                     // same unless another is added.
@@ -125,12 +133,19 @@ namespace person.admin
                 aaa.Parameters.AddWithValue("@Fen", txtFen.Text);
                 if (btnew.Text == "修改")
                 {
-                    // The id comes from the session copy made on first load, not from the request,
-                    // so the update targets the record that was opened.
-                    object editId = Session["newid"];
+                    // The id comes from the view state copy made on first load, not from the request
+                    // or the session, so the update targets the record that this page opened.
+                    object editId = ViewState["newid"];
                     aaa.Parameters.AddWithValue("@id", editId != null ? (object)editId.ToString() : DBNull.Value);
                 }
-                aaa.ExecuteNonQuery();
+                try
+                {
+                    aaa.ExecuteNonQuery();
+                }
+                finally
+                {
+                    Conn.Close();
+                }
             
             // The confirmation and return to the list run in the browser as a script.
             Response.Write("<script>alert('发布成功');location.href='editnews.aspx';</script>");

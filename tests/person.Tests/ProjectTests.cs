@@ -105,8 +105,14 @@ public class ProjectTests
         Assert.Contains("value=\"77\"", b.Page);
         Assert.Contains("value=\"修改\"", b.Page);
         string edit = b.Page;
+        // A second score opened in another tab of the same session; the first tab's form is then posted.
+        site.Sql("insert into tblDeail (id, SubjectID, UserID, Fen) values (9002, @p, @u, 77)", ("@p", project), ("@u", user));
+        site.Sql("insert into news (id, title, kind) values (9002, '另一公文', 1)");
+        b.Get("admin/add_tzs.aspx?action=edit&id=9002");
+        b.Page = edit;
         b.Post(("dpName", $"{user}-scorer"), ("DP1", $"{project}-分销商-评分项目"), ("txtFen", "91"), ("btnew", "修改"));
         Assert.Equal(91, site.Scalar("select Fen from tblDeail where id=@id", ("@id", score)));
+        Assert.Equal(77, site.Scalar("select Fen from tblDeail where id=9002"));
 
         b.Page = edit;
         b.Post(("UnApply1$Button1", "不同意"));

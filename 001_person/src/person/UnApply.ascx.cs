@@ -13,6 +13,11 @@ namespace person
 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
+			// The id that its page opened; the session's may since be another page's.
+			if (!IsPostBack)
+			{
+				ViewState["newid"] = Session["newid"];
+			}
 			if ((string)Session["qx"] == "0" || (string)Session["qx"] == "2")
 			{
 				Button1.Visible = false;
@@ -27,19 +32,25 @@ namespace person
 				SqlConnection conn = DB.createConn();
 				conn.Open();
 				SqlCommand cmd = new SqlCommand(sqlInsert, conn);
-				cmd.Parameters.AddWithValue("@isId", ((string)Session["newid"]) ?? "");
-				cmd.Parameters.AddWithValue("@isNote", TextBox1.Text.Trim());
-				cmd.Parameters.AddWithValue("@isUser", ((string)Session["User"]) ?? "");
-				cmd.ExecuteNonQuery();
-				Response.Write("<script>alert('意见提交成功,文书状态 为失败');location.href='editnews.aspx';</script>");
-				Button1.Visible = false;
-				TextBox1.Visible = false;
-				string sqlUpdate = "Update news set isState=-1 where id=@id";
-				cmd = new SqlCommand(sqlUpdate, conn);
-				cmd.Parameters.AddWithValue("@id", ((string)Session["newid"]) ?? "");
-				cmd.ExecuteNonQuery();
-				cmd.Connection.Close();
-				conn.Close();
+				try
+				{
+					cmd.Parameters.AddWithValue("@isId", ((string)ViewState["newid"]) ?? "");
+					cmd.Parameters.AddWithValue("@isNote", TextBox1.Text.Trim());
+					cmd.Parameters.AddWithValue("@isUser", ((string)Session["User"]) ?? "");
+					cmd.ExecuteNonQuery();
+					Response.Write("<script>alert('意见提交成功,文书状态 为失败');location.href='editnews.aspx';</script>");
+					Button1.Visible = false;
+					TextBox1.Visible = false;
+					string sqlUpdate = "Update news set isState=-1 where id=@id";
+					cmd = new SqlCommand(sqlUpdate, conn);
+					cmd.Parameters.AddWithValue("@id", ((string)ViewState["newid"]) ?? "");
+					cmd.ExecuteNonQuery();
+				}
+				finally
+				{
+					cmd.Connection.Close();
+					conn.Close();
+				}
 			}
 			if (!TextBox1.Visible)
 			{
