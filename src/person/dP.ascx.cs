@@ -12,7 +12,7 @@ namespace person
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            if ((String)Session["User"] != null)
+            if (Session["User"] != null)
             {
                 Label1.Visible = true;
                 HyperLink1.Visible = true;

@@ -20,7 +20,7 @@ namespace person {
 		
 		protected System.Web.HttpApplication ApplicationInstance {
 			get {
-				return ((System.Web.HttpApplication)(this.Context.ApplicationInstance));
+				return this.Context.ApplicationInstance;
 			}
 		}
         protected void Page_Load(object sender, System.EventArgs e)

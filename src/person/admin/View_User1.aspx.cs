@@ -36,14 +36,14 @@ namespace person.admin
 			{
 				sqlnews="select * from tblUser  where 权限=2 and isapply<>1";
 			}
-			if((string)Session["bm"]!=null)
+			if(Session["bm"]!=null)
 			{
 				sqlnews+=" and 省份=@bm";
 			}
 			SqlDataAdapter sqlView = new SqlDataAdapter(sqlnews, conn);
-			if((string)Session["bm"]!=null)
+			if(Session["bm"]!=null)
 			{
-				sqlView.SelectCommand.Parameters.AddWithValue("@bm", (string)Session["bm"]);
+				sqlView.SelectCommand.Parameters.AddWithValue("@bm", Session["bm"]);
 			}
 			DataSet dsView = new DataSet();
 			sqlView.Fill(dsView, "tblUser");

@@ -26,7 +26,7 @@ namespace person.admin {
 		
 		protected System.Web.HttpApplication ApplicationInstance {
 			get {
-				return ((System.Web.HttpApplication)(this.Context.ApplicationInstance));
+				return this.Context.ApplicationInstance;
 			}
 		}
         public string collid;

@@ -19,7 +19,7 @@ namespace person.admin {
 		
 		protected System.Web.HttpApplication ApplicationInstance {
 			get {
-				return ((System.Web.HttpApplication)(this.Context.ApplicationInstance));
+				return this.Context.ApplicationInstance;
 			}
 		}
         protected void Page_Load(object sender, System.EventArgs e)

@@ -10,7 +10,7 @@ namespace person.admin
 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
-			if ((string)Session["kind"] != null)
+			if (Session["kind"] != null)
 			{
 				slinK = "uleft.aspx";
 				return;

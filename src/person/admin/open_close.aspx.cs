@@ -35,7 +35,7 @@ namespace person.admin {
 		
 		protected System.Web.HttpApplication ApplicationInstance {
 			get {
-				return ((System.Web.HttpApplication)(this.Context.ApplicationInstance));
+				return this.Context.ApplicationInstance;
 			}
 		}
         protected void Page_Load(object sender, System.EventArgs e)
