@@ -43,12 +43,12 @@ namespace person.admin
                 if (newid != null)
                 {
                     conn.Open();
-                    SqlDataAdapter dr3 = new SqlDataAdapter("select * from view1 where id=@id", conn);
-                    dr3.SelectCommand.Parameters.AddWithValue("@id", newid);
+                    SqlDataAdapter da1 = new SqlDataAdapter("select * from view1 where id=@id", conn);
+                    da1.SelectCommand.Parameters.AddWithValue("@id", newid);
                     DataSet ds1 = new DataSet();
                     try
                     {
-                        dr3.Fill(ds1, "view1");
+                        da1.Fill(ds1, "view1");
                         dr = ds1.Tables["view1"].Rows[0];
                     }
                     finally
@@ -72,14 +72,13 @@ namespace person.admin
                     return;
                 }
                 else {
-                    string b = "SELECT UserID, UserName FROM tblUser  ";
-                    SqlDataAdapter c = new SqlDataAdapter(b, conn);
+                    SqlDataAdapter da2 = new SqlDataAdapter("SELECT UserID, UserName FROM tblUser  ", conn);
                     {
                         DataSet ds2 = new DataSet();
-                        c.Fill(ds2, "tblUser");
-                        foreach (DataRow d in ds2.Tables[0].Rows)
+                        da2.Fill(ds2, "tblUser");
+                        foreach (DataRow dr2 in ds2.Tables[0].Rows)
                         {
-                            dpName.Items.Add(d["UserID"].ToString() + "-" + d["UserName"].ToString());
+                            dpName.Items.Add(dr2["UserID"].ToString() + "-" + dr2["UserName"].ToString());
                         }
                     }
                     return;
@@ -109,12 +108,10 @@ namespace person.admin
         {
             SqlConnection Conn = DB.createConn();
             Conn.Open();
-            string A = dpName.Text;
             // Entries are "id-…"; only the part before the first '-' is used as the key, whatever
             // the names hold.
-            string[] B = A.Split('-');
-            string C = DP1.Text;
-            string[] name = C.Split('-');
+            string[] user = dpName.Text.Split('-');
+            string[] subject = DP1.Text.Split('-');
                 string sqlupdate;
                 // Whether this saves a new record or updates one depends only on the button text,
                 // which is set to "修改" when an id was given on first load and kept across the
@@ -127,20 +124,20 @@ namespace person.admin
                 {
                     sqlupdate = "Update tblDeail set SubjectID=@SubjectID,UserID=@UserID,Fen=@Fen where id=@id";
                 }
-                SqlCommand aaa = new SqlCommand(sqlupdate, Conn);
-                aaa.Parameters.AddWithValue("@SubjectID", name[0]);
-                aaa.Parameters.AddWithValue("@UserID", B[0]);
-                aaa.Parameters.AddWithValue("@Fen", txtFen.Text);
+                SqlCommand cmd = new SqlCommand(sqlupdate, Conn);
+                cmd.Parameters.AddWithValue("@SubjectID", subject[0]);
+                cmd.Parameters.AddWithValue("@UserID", user[0]);
+                cmd.Parameters.AddWithValue("@Fen", txtFen.Text);
                 if (btnew.Text == "修改")
                 {
                     // The id comes from the view state copy made on first load, not from the request
                     // or the session, so the update targets the record that this page opened.
                     object editId = ViewState["newid"];
-                    aaa.Parameters.AddWithValue("@id", editId != null ? (object)editId.ToString() : DBNull.Value);
+                    cmd.Parameters.AddWithValue("@id", editId != null ? (object)editId.ToString() : DBNull.Value);
                 }
                 try
                 {
-                    aaa.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
                 finally
                 {
